@@ -67,8 +67,7 @@ namespace RalvoRo
 
             if (data.ContainsKey("parentHWND"))
             {
-                // Read as int, so a handle that needs more than 32 bits does not fit here.
-                parentHWND = (int)data["parentHWND"];
+                parentHWND = (long)data["parentHWND"];
             }
 
             if (data.ContainsKey("LabObjPackagePath"))

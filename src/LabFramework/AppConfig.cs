@@ -1,0 +1,9 @@
+namespace LabFramework
+{
+    public class AppConfig
+    {
+        public static readonly AppConfig Instance = new AppConfig();
+
+        public bool AppIsPreView;
+    }
+}

@@ -1,0 +1,9 @@
+namespace LabFramework
+{
+    public static class ConstantData
+    {
+        public const string LabObjPackageName = "LabObjPackage";
+
+        public static string LabObjDownLoadPath = "";
+    }
+}

@@ -1,0 +1,7 @@
+namespace RalvoRo.LabFramework
+{
+    public interface IVLabCommon
+    {
+        string LabObjStorePath { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace RalvoRo.LabFramework
+{
+    public class VLabCommon : IVLabCommon
+    {
+        public string LabObjStorePath { get; set; }
+    }
+}
