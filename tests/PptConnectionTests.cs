@@ -48,6 +48,13 @@ namespace LabPlayer.Tests
             Assert.False(PptConnection.CheckFullScreen());
             Assert.True(AppConfig.Instance.AppIsPreView);
             Assert.False(PptConnection.CheckteacherUser());
+
+            string noFolder = Path.Combine(dir, "gone", "missing.lab");
+            Assert.True(PptConnection.Analysis("##LabPlayer{\"LabPath\":" + Quote(noFolder) + ",\"TargetUser\":\"teacher\"}"));
+            Assert.Equal(noFolder, PptConnection.GetLoadLabPath());
+            Assert.True(PptConnection.CheckteacherUser());
+            Assert.True(PptConnection.Analysis("##LabPlayer{\"LabPath\":\"missing.lab\"}"));
+            Assert.Equal("missing.lab", PptConnection.GetLoadLabPath());
         }
 
         [Fact]

@@ -47,8 +47,8 @@ namespace RalvoRo
 
                 string dir = System.IO.Path.GetDirectoryName(LabPath);
                 // If the named file is missing, the first .lab file in the same folder is used
-                // instead; with none found, the missing path is kept.
-                if (!System.IO.File.Exists(LabPath))
+                // instead; with none found, or no such folder, the missing path is kept.
+                if (!System.IO.File.Exists(LabPath) && System.IO.Directory.Exists(dir))
                 {
                     string[] dirs = System.IO.Directory.GetFiles(dir, "*.lab", System.IO.SearchOption.TopDirectoryOnly);
                     if (dirs != null && dirs.Length > 0)
