@@ -13,23 +13,23 @@ namespace RalvoRo
         static long parentHWND = 0;
         static string TargetUser = "";
 
-        public static bool Analysis(string commanline)
+        public static bool Analysis(string commandLine)
         {
-            U3DUtil.LogAppInfo(commanline);
-            if (string.IsNullOrEmpty(commanline))
+            U3DUtil.LogAppInfo(commandLine);
+            if (string.IsNullOrEmpty(commandLine))
             {
                 return false;
             }
-            int index = commanline.LastIndexOf("##LabPlayer");
+            int index = commandLine.LastIndexOf("##LabPlayer");
             if (index == -1)
             {
                 return false;
             }
             // 11 is the length of "##LabPlayer", so the JSON starts right after the marker;
             // LastIndexOf picks the final marker if several appear.
-            string str = commanline.Substring(index + 11);
-            U3DUtil.PrintDebugData("PptConnection Analysis" + str, "white");
-            LitJson.JsonData data = LitJson.JsonMapper.ToObject(str);
+            string json = commandLine.Substring(index + 11);
+            U3DUtil.PrintDebugData("PptConnection Analysis" + json, "white");
+            LitJson.JsonData data = LitJson.JsonMapper.ToObject(json);
             if (data == null)
             {
                 return false;
@@ -50,10 +50,10 @@ namespace RalvoRo
                 // instead; with none found, or no such folder, the missing path is kept.
                 if (!System.IO.File.Exists(LabPath) && System.IO.Directory.Exists(dir))
                 {
-                    string[] dirs = System.IO.Directory.GetFiles(dir, "*.lab", System.IO.SearchOption.TopDirectoryOnly);
-                    if (dirs != null && dirs.Length > 0)
+                    string[] labFiles = System.IO.Directory.GetFiles(dir, "*.lab", System.IO.SearchOption.TopDirectoryOnly);
+                    if (labFiles != null && labFiles.Length > 0)
                     {
-                        LabPath = dirs[0];
+                        LabPath = labFiles[0];
                     }
                 }
                 U3DUtil.LogAppInfo(LabPath);
