@@ -39,7 +39,7 @@ namespace RalvoRo
                 // Any value other than 0 leaves preview mode off, but only exactly 1 counts as
                 // full screen.
                 FullScreen = (int)data["FullScreen"];
-                AppConfig.Instance.AppIsPreView = FullScreen == 0 ? true : false;
+                AppConfig.Instance.AppIsPreView = FullScreen == 0;
             }
             if (data.ContainsKey("LabPath"))
             {
